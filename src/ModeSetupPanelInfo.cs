@@ -16,7 +16,7 @@ using MMF = Agilent.SA.Measurements.CMMBModeParamStateFactory;
 namespace Agilent.SA.CMMB
 {
     /// <summary>
-    /// The ModeSetup panel, with a soft key that branches to the device type panel.
+    /// The ModeSetup panel, with soft keys that branch to the device type and radio BW panels.
     /// </summary>
     public class ModeSetupPanelInfo : ModeSetupPanelBaseInfo
     {
@@ -29,6 +29,11 @@ namespace Agilent.SA.CMMB
         /// </summary>
         protected IOneOfNBranchSoftKeyInfo m_DeviceType = null;
 
+        /// <summary>
+        /// Branch key that shows the current "Radio BW" selection and opens the radio BW panel.
+        /// </summary>
+        protected IOneOfNBranchSoftKeyInfo m_RadioBW = null;
+
         public ModeSetupPanelInfo(IDataDictionary data)
             : base(data, null, false)
         {
@@ -36,7 +41,7 @@ namespace Agilent.SA.CMMB
         }
 
         /// <summary>
-        /// The base keys are added first; this key takes position 1 beside them.
+        /// The base keys are added first; these keys take positions 1 and 2 beside them.
         /// </summary>
         protected override void InitializeComponent()
         {
@@ -52,6 +57,14 @@ namespace Agilent.SA.CMMB
             m_DeviceType.Position = 1;
             m_DeviceType.HelpContext = (int)HelpFileTopics.ModeSetupPanelDeviceType;
             Add(m_DeviceType);
+
+            m_RadioBW = SoftKeyInfoFactory.CreateInstance(m_RadioBW);
+            m_RadioBW.ButtonStyle = OneOfNBranchStyle.Button;
+            m_RadioBW.LabelText1 = m_res.GetString("RadioBWLabelText1");
+            m_RadioBW.BranchContext = new SoftPanelActivationInfo(typeof(RadioBWPanelInfo));
+            m_RadioBW.SelectedDataParameter = this._dataDictionary.SafeGet<IEnumParameter>("Radio BW");
+            m_RadioBW.Position = 2;
+            Add(m_RadioBW);
             
             base.Title = m_res.GetString("ModeSetupTitle");
         }

@@ -31,6 +31,14 @@ namespace Agilent.SA.CMMB.Tests
             return m_form.Controls.Find(label, true).OfType<Button>().Single();
         }
 
+        /// <summary>
+        /// The value of the application's enum parameter of that name.
+        /// </summary>
+        public object Value(string name)
+        {
+            return ((Keysight.SA.Data.IEnumParameter)Display.DataDictionary[name]).Value;
+        }
+
         public void Press(string label)
         {
             Key(label).PerformClick();
