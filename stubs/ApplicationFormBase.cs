@@ -15,7 +15,7 @@ namespace Agilent.Sa.Common
 
         public ApplicationFormBase()
         {
-            ClientSize = new Size(1100, 600);
+            ClientSize = new Size(1240, 640);
         }
 
         /// <summary>
