@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.SA.CMMB;
 using Xunit;
 
 // The tests share one X display and press keys on real forms, one at a time.
